@@ -1,0 +1,10 @@
+using HDWall; 
+namespace HDWall.dsProfilesTableAdapters {
+    
+    
+    public class dsProfiles {
+        
+        public dsProfiles() {
+        }
+    }
+}
