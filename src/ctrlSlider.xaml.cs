@@ -1,7 +1,10 @@
 using System;
+using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
 
 namespace HDWall
 {
@@ -42,6 +45,25 @@ namespace HDWall
         public ctrlSlider()
         {
             InitializeComponent();
+            iconHome.Source = ToImageSource(sliderIcons.home_64);
+            iconPeople.Source = ToImageSource(sliderIcons.people_64);
+            iconMessages.Source = ToImageSource(sliderIcons.messages_64);
+            iconMail.Source = ToImageSource(sliderIcons.mail_64);
+            iconCalendar.Source = ToImageSource(sliderIcons.calendar_64);
+            iconInternet.Source = ToImageSource(sliderIcons.internet_64);
+            iconStock.Source = ToImageSource(sliderIcons.stock_64);
+            iconPhotos.Source = ToImageSource(sliderIcons.photos_64);
+            iconMusic.Source = ToImageSource(sliderIcons.music_64);
+            iconWeather.Source = ToImageSource(sliderIcons.weather_64);
+            iconSettings.Source = ToImageSource(sliderIcons.settings_64);
+        }
+
+        private static ImageSource ToImageSource(System.Drawing.Bitmap bmp)
+        {
+            MemoryStream ms = new MemoryStream();
+            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
+            return BitmapFrame.Create(ms, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
         }
 
         /// <summary>
@@ -50,8 +72,13 @@ namespace HDWall
         /// </summary>
         public int activeIconIndex
         {
-            // The getter always returns 0, whatever index is shown.
-            get {return 0; }
+            // The slot the tab stands in, by the same bands as the move and up handlers:
+            // 0-51 gives 0, 52-135 gives 1, and so on up to 808 and more, which gives 10.
+            get
+            {
+                double leftVal = Canvas.GetLeft(activeTab);
+                return leftVal < 52 ? 0 : (int)((leftVal - 52) / 84) + 1;
+            }
             set
             {
                 // While the tab is being dragged, outside assignments are ignored, so the tab is

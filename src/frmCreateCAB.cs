@@ -18,8 +18,8 @@ namespace HDWall {
         }
 
         public string FormatDir(string dir) {
-            if (!dir.EndsWith("\\")) {
-                return dir + "\\";
+            if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                return dir + Path.DirectorySeparatorChar;
             } else {
                 return dir;
             }
@@ -338,7 +338,7 @@ namespace HDWall {
                     String[] files;
                     if (this.chkFilterManila.Checked) {
                         // Only files matching this pattern are listed when the filter is on.
-                        files = System.IO.Directory.GetFiles(folderBrowser.SelectedItem.Path, "*_manila.");
+                        files = System.IO.Directory.GetFiles(folderBrowser.SelectedItem.Path, "*_manila");
                     } else {
                         files = System.IO.Directory.GetFiles(folderBrowser.SelectedItem.Path);
                     }
@@ -572,11 +572,11 @@ namespace HDWall {
                     g.DrawImage(Resources.portrait_clock, 0, 0, newWidth, newHeight);
                 }
                 if (this.cmbThumbFormat.SelectedIndex == 0) {
-                    // Only the file name without extension is used, so the thumbnail goes into the
-                    // current working directory rather than beside the cabinet.
-                    thumb.Save(Path.GetFileNameWithoutExtension(this.txtCabFilename.Text) + "-P.jpg", ImageFormat.Jpeg);
+                    // The thumbnail is saved beside the cabinet, under its name without the
+                    // extension.
+                    thumb.Save(Path.ChangeExtension(this.txtCabFilename.Text, null) + "-P.jpg", ImageFormat.Jpeg);
                 } else {
-                    thumb.Save(Path.GetFileNameWithoutExtension(this.txtCabFilename.Text) + "-P.png", ImageFormat.Png);
+                    thumb.Save(Path.ChangeExtension(this.txtCabFilename.Text, null) + "-P.png", ImageFormat.Png);
                 }
                 thumb.Dispose();
                 g.Dispose();
@@ -594,9 +594,9 @@ namespace HDWall {
                     g.DrawImage(Resources.landscape_clock, 0, 0, newWidth, newHeight);
                 }
                 if (this.cmbThumbFormat.SelectedIndex == 0) {
-                    thumb.Save(Path.GetFileNameWithoutExtension(this.txtCabFilename.Text) + "-L.jpg", ImageFormat.Jpeg);
+                    thumb.Save(Path.ChangeExtension(this.txtCabFilename.Text, null) + "-L.jpg", ImageFormat.Jpeg);
                 } else {
-                    thumb.Save(Path.GetFileNameWithoutExtension(this.txtCabFilename.Text) + "-L.png", ImageFormat.Png);
+                    thumb.Save(Path.ChangeExtension(this.txtCabFilename.Text, null) + "-L.png", ImageFormat.Png);
                 }
                 thumb.Dispose();
                 g.Dispose();

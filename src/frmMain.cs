@@ -42,16 +42,16 @@ namespace HDWall
 			InitializeComponent();
 		}
 		/// <summary>
-		/// Appends \ to the string if it is missing
+		/// Appends the directory separator to the string if it is missing
 		/// </summary>
 		/// <param name="dir"></param>
 		/// <returns></returns>
 		public string FormatDir(string dir)
 		{
 			// A null dir throws here.
-			if (!dir.EndsWith("\\"))
+			if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				return (dir + "\\");
+				return (dir + Path.DirectorySeparatorChar);
 			}
 			return (dir);
 		}
@@ -196,8 +196,8 @@ namespace HDWall
 			{
 				Structs.Cfg.CurrentFilenameLandscape = Path.GetFileNameWithoutExtension(filename);
 				FileInfo fi = new FileInfo(filename);
-				// Both sides end in a backslash, so a path that differs only by the trailing
-				// separator does not trigger the prompt.
+				// Both sides end in the directory separator, so a path that differs only by the
+				// trailing separator does not trigger the prompt.
 				if (Structs.Cfg.OutputFolder != FormatDir(fi.DirectoryName))
 				{
 					if (MessageBox.Show("Set output directory to " + fi.DirectoryName + " ?", "Set output directory", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -241,20 +241,11 @@ namespace HDWall
 			dsProf.ReadXml(Structs.Cfg.ProfilesXMLPath);
 
 			// Every row marked Default is applied, so if several are marked, the last one wins.
-			// The direct casts throw if any of these columns holds DBNull.
 			for (int i = 0; i < dsProf.Profiles.Rows.Count; i++)
 			{
 				if ((bool)dsProf.Profiles.Rows[i]["Default"] == true)
 				{
-					Structs.Cfg.CurrentProfile = (string)dsProf.Profiles.Rows[i]["Name"];
-					Structs.Cfg.TopManilaFilename = (string)dsProf.Profiles.Rows[i]["TopManila"];
-					Structs.Cfg.BottomManilaFilename = (string)dsProf.Profiles.Rows[i]["BottomManila"];
-					Structs.Cfg.LeftManilaFilename = (string)dsProf.Profiles.Rows[i]["LeftManila"];
-					Structs.Cfg.RightManilaFilename = (string)dsProf.Profiles.Rows[i]["RightManila"];
-					Structs.Cfg.UseCFCCompression = (bool)dsProf.Profiles.Rows[i]["UseCFCCompression"];
-					Structs.Cfg.UltraHQCompression = (bool)dsProf.Profiles.Rows[i]["UltraHQCompression"];
-					Structs.Cfg.PBOffset = (int)dsProf.Profiles.Rows[i]["PBOffset"];
-					Structs.Cfg.CurrentProfileIndex = i;
+					ApplyProfile(dsProf, i);
 				}
 			}
 			lblStatus.Text = "Profile: " + Structs.Cfg.CurrentProfile + "; Output dir: " + Structs.Cfg.OutputFolder;
@@ -264,6 +255,23 @@ namespace HDWall
 			Structs.Cfg.imgPortrait = Resources.Default_Portrait;
 			Structs.Cfg.imgLandscape = Resources.Default_Landscape;
 			ApplyBlend();
+		}
+
+		/// <summary>
+		/// Makes profile i the current one. The direct casts throw if any of these columns holds
+		/// DBNull.
+		/// </summary>
+		public static void ApplyProfile(dsProfiles dsProf, int i)
+		{
+			Structs.Cfg.CurrentProfile = (string)dsProf.Profiles.Rows[i]["Name"];
+			Structs.Cfg.TopManilaFilename = (string)dsProf.Profiles.Rows[i]["TopManila"];
+			Structs.Cfg.BottomManilaFilename = (string)dsProf.Profiles.Rows[i]["BottomManila"];
+			Structs.Cfg.LeftManilaFilename = (string)dsProf.Profiles.Rows[i]["LeftManila"];
+			Structs.Cfg.RightManilaFilename = (string)dsProf.Profiles.Rows[i]["RightManila"];
+			Structs.Cfg.UseCFCCompression = (bool)dsProf.Profiles.Rows[i]["UseCFCCompression"];
+			Structs.Cfg.UltraHQCompression = (bool)dsProf.Profiles.Rows[i]["UltraHQCompression"];
+			Structs.Cfg.PBOffset = (int)dsProf.Profiles.Rows[i]["PBOffset"];
+			Structs.Cfg.CurrentProfileIndex = i;
 		}
 
 		private void btnAbout_Click(object sender, System.EventArgs e)
