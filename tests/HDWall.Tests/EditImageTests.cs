@@ -81,7 +81,7 @@ namespace HDWall.Tests
                     text = Ui.Get<RichTextBox>(dlg, "txtMessage").Text;
                     Ui.Click(dlg, "btnOK");
                 });
-                Ui.When<frmEditImage>(delegate (frmEditImage editor) { Assert.True(false, "the editor opened"); });
+                Ui.When<frmEditImage>(delegate (frmEditImage editor) { Assert.Fail("the editor opened"); });
                 Ui.Call(main, "LoadImageEditor", file);
                 Assert.Contains("Error opening file:", text);
                 Assert.Contains(file, text);
