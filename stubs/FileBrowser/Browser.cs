@@ -9,8 +9,6 @@ namespace FileBrowser
 {
     public enum SpecialFolders
     {
-        Desktop,
-        Personal,
         Other
     }
 
