@@ -179,7 +179,7 @@ namespace HDWall {
             xmlDoc.Save(Structs.Cfg.OutputFolder + "setup.temp");
         }
 
-        private void CreateCAB() {
+        private bool CreateCAB() {
             ArrayList sourceFiles = new ArrayList();
             // The setup description must be stored in the cabinet under the name _SETUP.XML; the
             // temporary file on disk is only its source.
@@ -199,17 +199,22 @@ namespace HDWall {
                 string[] dllfile = { Structs.Cfg.SetupDLLPath, "CAB00000.999" };
                 sourceFiles.Add(dllfile);
             }
+            // Success is judged by whether the target file exists afterwards, so a cabinet left
+            // from an earlier run is deleted first and can't count as created.
+            if (File.Exists(this.txtCabFilename.Text)) {
+                File.Delete(this.txtCabFilename.Text);
+            }
             Compress cbCompress = new Compress();
             cbCompress.SwitchCompression(false);
             cbCompress.CompressFileList(sourceFiles, this.txtCabFilename.Text, true, true, 0);
-            // Success is judged only by whether the target file exists afterwards, so a cabinet
-            // left from an earlier run would also count as created.
-            if (File.Exists(this.txtCabFilename.Text)) {
+            bool created = File.Exists(this.txtCabFilename.Text);
+            if (created) {
                 lblStatusState.Text = "CAB File Created.";
                 progressBarCAB.Value = progressBarCAB.Maximum;
             } else {
                 lblStatusState.Text = "An error occured.";
             }
+            return created;
         }
 
         /// <summary>
@@ -240,15 +245,15 @@ namespace HDWall {
 
         /// <summary>
         /// The order matters. The XML must exist before the cabinet is compressed, and the
-        /// intermediate images are deleted only after they have been packed.
+        /// intermediate images are deleted only after they have been packed into a new cabinet.
         /// </summary>
         private void btnCreate_Click(object sender, EventArgs e) {
             if (CheckOK()) {
                 this.CreateXML();
-                this.CreateCAB();
+                bool created = this.CreateCAB();
                 // The temporary description is removed whether or not the cabinet was created.
                 File.Delete(Structs.Cfg.OutputFolder + "setup.temp");
-                if (this.chkDeleteTemp.Checked) {
+                if (created && this.chkDeleteTemp.Checked) {
                     File.Delete(Structs.Cfg.OutputFolder + Structs.Cfg.TopManilaFilename);
                     File.Delete(Structs.Cfg.OutputFolder + Structs.Cfg.BottomManilaFilename);
                     File.Delete(Structs.Cfg.OutputFolder + Structs.Cfg.LeftManilaFilename);
@@ -615,10 +620,10 @@ namespace HDWall {
         private void frmCreateCAB_DragDrop(object sender, DragEventArgs e) {
             string[] values = (string[])e.Data.GetData(DataFormats.FileDrop);
             foreach (string ff in values) {
-                // A dropped file is skipped when a file with the same name is already listed.
-                if (!this.findInList(this.lstCABFiles.Items, Path.GetFileName(ff))) {
+                // A dropped file is skipped when a file with the same name is already listed. A
+                // dropped folder is skipped too, since it has no length.
+                if (File.Exists(ff) && !this.findInList(this.lstCABFiles.Items, Path.GetFileName(ff))) {
                     ListViewItem lvi = new ListViewItem(new string[] { Path.GetFileName(ff), ff }, 0);
-                    // A dropped folder has no length, so FileInfo.Length throws for it.
                     FileInfo nfi = new FileInfo(ff);
                     lvi.Tag = nfi.Length;
                     this.lstCABFiles.Items.Add(lvi);

@@ -83,7 +83,7 @@ namespace HDWall.Tests
         }
 
         [Fact]
-        public void Files_are_added_from_the_filtered_folder_list_and_by_drop()
+        public void Files_are_added_from_the_filtered_folder_list_and_by_drop_and_a_dropped_folder_is_skipped()
         {
             Ui.Run(delegate (frmMain main)
             {
@@ -98,7 +98,8 @@ namespace HDWall.Tests
                     Assert.Equal(new[] { "extra_manila" }, folder.Items.Cast<ListViewItem>().Select(i => i.Text));
                     folder.Items[0].Selected = true;
                     Ui.Click(cab, "btnAddFile");
-                    DataObject drop = new DataObject(DataFormats.FileDrop, new[] { dir + "notes.txt" });
+                    string folderDropped = Directory.CreateDirectory(dir + "sub").FullName;
+                    DataObject drop = new DataObject(DataFormats.FileDrop, new[] { dir + "notes.txt", folderDropped });
                     for (int i = 0; i < 2; i++)
                     {
                         Ui.Call(cab, "frmCreateCAB_DragDrop", cab, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
