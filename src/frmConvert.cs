@@ -33,6 +33,10 @@ namespace HDWall
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                objProcess.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -335,12 +339,18 @@ namespace HDWall
                 if (MessageBox.Show("Process still running, force end?", "Cancel", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                 {
                     // Killing yields a nonzero exit code, which routes through the stop branch of
-                    // objProcess_Exited rather than closing the form here.
-                    this.objProcess.Kill();
+                    // objProcess_Exited rather than closing the form here. The run may have ended
+                    // while the question was open.
+                    if (this.objProcess.HasExited == false)
+                    {
+                        this.objProcess.Kill();
+                    }
                 }
             }
-            else
+            else if (btnCancel.Text == "Close")
             {
+                // Between two steps no converter runs, but the run is not over until
+                // AddStatusText switches the button to Close.
                 this.Close();
             }
         }
