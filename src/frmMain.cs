@@ -78,9 +78,15 @@ namespace HDWall
 			{
 				gIn.DrawImage(Structs.Cfg.imgPortrait, new Rectangle(0, 0, targetW, targetH), targetX, targetY, targetW, targetH, System.Drawing.GraphicsUnit.Pixel);
 			}
-			bOut.Save(targetFile, System.Drawing.Imaging.ImageFormat.Png);
-			bOut.Dispose();
-			gIn.Dispose();
+			try
+			{
+				bOut.Save(targetFile, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			finally
+			{
+				bOut.Dispose();
+				gIn.Dispose();
+			}
 		}
 
 		/// <summary>
@@ -122,8 +128,8 @@ namespace HDWall
 			try
 			{
 				// This call only checks that the file decodes as an image. The image it returns is
-				// not kept.
-				Image.FromFile(filename);
+				// released at once.
+				Image.FromFile(filename).Dispose();
 			}
 			catch
 			{
@@ -278,6 +284,7 @@ namespace HDWall
 		{
 			AboutBox1 frm = new AboutBox1();
 			frm.ShowDialog();
+			frm.Dispose();
 
 		}
 		/// <summary>
@@ -291,6 +298,7 @@ namespace HDWall
 			{
 				frmConvert frm = new frmConvert();
 				frm.ShowDialog();
+				frm.Dispose();
 			}
 		}
 
@@ -354,6 +362,7 @@ namespace HDWall
 		{
 			frmConfig frm = new frmConfig();
 			frm.ShowDialog();
+			frm.Dispose();
 			lblStatus.Text = "Selected Profile: " + Structs.Cfg.CurrentProfile;
 
 		}
@@ -362,6 +371,7 @@ namespace HDWall
 		{
 			frmCreateCAB frm = new frmCreateCAB();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void frmMain_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
@@ -424,8 +434,14 @@ namespace HDWall
 			const int W = 480;
 			const int H = 696;
 			gIn.DrawImage(Resources.portrait_clock, new Rectangle(0, 0, W, H), 0, 0, W, H, GraphicsUnit.Pixel);
+			Image old = picPortraitWall.Image;
 			picPortraitWall.Image = bOut;
 			gIn.Dispose();
+			// The replaced preview is released unless it is the Cfg image itself.
+			if (old != Structs.Cfg.imgPortrait)
+			{
+				old.Dispose();
+			}
 
 			// Landscape
 
@@ -437,8 +453,13 @@ namespace HDWall
 			const int Wl = 800;
 			const int Hl = 377;
 			gInl.DrawImage(Resources.landscape_clock, new Rectangle(0, 0, Wl, Hl), 0, 0, Wl, Hl, GraphicsUnit.Pixel);
+			old = picLandscapeWall.Image;
 			picLandscapeWall.Image = bOutl;
 			gInl.Dispose();
+			if (old != Structs.Cfg.imgLandscape)
+			{
+				old.Dispose();
+			}
 
 		}
 
@@ -450,8 +471,13 @@ namespace HDWall
 		{
 			if (Structs.Cfg.DisplayClock)
 			{
+				// The blended copies that ApplyBlend made are released.
+				Image oldPortrait = picPortraitWall.Image;
+				Image oldLandscape = picLandscapeWall.Image;
 				picPortraitWall.Image = Structs.Cfg.imgPortrait;
 				picLandscapeWall.Image = Structs.Cfg.imgLandscape;
+				oldPortrait.Dispose();
+				oldLandscape.Dispose();
 				Structs.Cfg.DisplayClock = false;
 			}
 			else
