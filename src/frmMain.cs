@@ -226,7 +226,7 @@ namespace HDWall
 			}
 		}
 
-		private void btnOpen_Click(object sender, System.EventArgs e)
+		private void btnLoad_Click(object sender, System.EventArgs e)
 		{
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
@@ -234,7 +234,7 @@ namespace HDWall
 			}
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void frmMain_Load(object sender, System.EventArgs e)
 		{
 			// Set default values
 			Structs.Cfg.CFCexePath = FormatDir(Application.StartupPath) + "cfc.exe";
@@ -292,7 +292,7 @@ namespace HDWall
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnCompress_Click(object sender, System.EventArgs e)
+		private void btnConvert_Click(object sender, System.EventArgs e)
 		{
 			if (CreatePNG())
 			{
@@ -612,7 +612,7 @@ namespace HDWall
 			this.btnLoad.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
 			this.btnLoad.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.btnLoad.UseVisualStyleBackColor = true;
-			this.btnLoad.Click += new System.EventHandler(this.btnOpen_Click);
+			this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
 			// 
 			// btnFormat
 			// 
@@ -664,7 +664,7 @@ namespace HDWall
 			this.btnConvert.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
 			this.btnConvert.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.btnConvert.UseVisualStyleBackColor = true;
-			this.btnConvert.Click += new System.EventHandler(this.btnCompress_Click);
+			this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
 			// 
 			// btnConfig
 			// 
@@ -791,7 +791,7 @@ namespace HDWall
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "TouchFLO HD Wallpaper Creator";
 			this.TransparencyKey = System.Drawing.Color.Red;
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.frmMain_Load);
 			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.frmMain_DragDrop);
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.frmMain_DragEnter);
 			this.statusStrip1.ResumeLayout(false);
