@@ -335,8 +335,8 @@ namespace HDWall
 				this.Size = new Size(607, 872);
 				// The layout here must match the designer's initial portrait positions, because
 				// the form starts in portrait.
-				btnLoad.Location = btnLoad.Location = new Point(498, 12);
-				btnFormat.Location = btnFormat.Location = new Point(498, 93);
+				btnLoad.Location = new Point(498, 12);
+				btnFormat.Location = new Point(498, 93);
 				btnConvert.Location = new Point(498, 174);
 				btnCreateCAB.Location = new Point(498, 255);
 				btnConfig.Location = new Point(498, 336);
