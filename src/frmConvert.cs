@@ -319,8 +319,7 @@ namespace HDWall
                     // The same Process object is restarted with new arguments; Exited fires again
                     // for each run because EnableRaisingEvents stays set.
                     objProcess.Start();
-                    dActForm d = new dActForm(this.ActForm);
-                    this.Invoke(d,new object[]{});
+                    this.Invoke(new dActForm(this.ActForm));
                 }
             }
             else
