@@ -183,8 +183,8 @@ namespace HDWall {
             ArrayList sourceFiles = new ArrayList();
             // The setup description must be stored in the cabinet under the name _SETUP.XML; the
             // temporary file on disk is only its source.
-            string[] asse = { Structs.Cfg.OutputFolder + "setup.temp", "_SETUP.XML" };
-            sourceFiles.Add(asse);
+            string[] setupfile = { Structs.Cfg.OutputFolder + "setup.temp", "_SETUP.XML" };
+            sourceFiles.Add(setupfile);
             foreach (ListViewItem item in lstCABFiles.Items) {
                 // The name inside the cabinet must match the Source value written by newCABFileRef
                 // for the same position, so both use Index + 1; item 1 becomes FILE0001.001 and
