@@ -65,8 +65,7 @@ namespace HDWall {
         /// would grow longer.
         /// </summary>
         private string int2str(int i){
-            string tmpstr = i.ToString();
-            return tmpstr.PadLeft(3,'0');
+            return i.ToString().PadLeft(3,'0');
         }
 
         private XmlElement newCABFileRef(ref XmlDocument xmlDoc, string filename, int pos) {
@@ -327,11 +326,11 @@ namespace HDWall {
                 retVal = " KB";
             }
             if (s >= 1024) {
-                s = Math.Round((double)(s / 1024), 2);
+                s = Math.Round(s / 1024, 2);
                 retVal = " MB";
             }
             if (s >= 1024) {
-                s = Math.Round((double)(s / 1024), 2);
+                s = Math.Round(s / 1024, 2);
                 retVal = " GB";
             }
             return s.ToString() + retVal;
@@ -563,8 +562,8 @@ namespace HDWall {
             if (this.chkThumbP.Enabled && this.chkThumbP.Checked) {
                 // numThumbSize has a minimum of 5, so at least one side is greater than zero for
                 // images of normal size.
-                int newWidth = (int)Math.Round((double)Structs.Cfg.imgPortrait.Width * (double)this.numThumbSize.Value / 100, 0);
-                int newHeight = (int)Math.Round((double)Structs.Cfg.imgPortrait.Height * (double)this.numThumbSize.Value / 100, 0);
+                int newWidth = (int)Math.Round(Structs.Cfg.imgPortrait.Width * (double)this.numThumbSize.Value / 100, 0);
+                int newHeight = (int)Math.Round(Structs.Cfg.imgPortrait.Height * (double)this.numThumbSize.Value / 100, 0);
                 Bitmap thumb = new Bitmap(newWidth, newHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 Graphics g = Graphics.FromImage(thumb);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -587,8 +586,8 @@ namespace HDWall {
                 g.Dispose();
             }
             if (this.chkThumbL.Enabled && this.chkThumbL.Checked) {
-                int newWidth = (int)Math.Round((double)Structs.Cfg.imgLandscape.Width * (double)this.numThumbSize.Value / 100, 0);
-                int newHeight = (int)Math.Round((double)Structs.Cfg.imgLandscape.Height * (double)this.numThumbSize.Value / 100, 0);
+                int newWidth = (int)Math.Round(Structs.Cfg.imgLandscape.Width * (double)this.numThumbSize.Value / 100, 0);
+                int newHeight = (int)Math.Round(Structs.Cfg.imgLandscape.Height * (double)this.numThumbSize.Value / 100, 0);
                 Bitmap thumb = new Bitmap(newWidth, newHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 Graphics g = Graphics.FromImage(thumb);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
