@@ -222,7 +222,7 @@ namespace HDWall
             mouseClick = e.GetPosition(null);
             // canvasLeft is the tab's starting left, and move events add their deltas to it. The
             // XAML sets Canvas.Left explicitly, so this is not NaN.
-            canvasLeft = (Double)Canvas.GetLeft((sender as Canvas));
+            canvasLeft = Canvas.GetLeft(sender as Canvas);
             (sender as Canvas).CaptureMouse();
         }
 
@@ -243,17 +243,17 @@ namespace HDWall
                 if (canvasLeft + difference< 0)
                 {
                     (sender as Canvas).SetValue(Canvas.LeftProperty, 0.0);
-                    canvasLeft = (Double)Canvas.GetLeft((sender as Canvas));
+                    canvasLeft = Canvas.GetLeft(sender as Canvas);
                 }
                 else if (canvasLeft + difference > canvas1.Width - activeTab.Width)
                 {
                     (sender as Canvas).SetValue(Canvas.LeftProperty, canvas1.Width - activeTab.Width);
-                    canvasLeft = (Double)Canvas.GetLeft((sender as Canvas));
+                    canvasLeft = Canvas.GetLeft(sender as Canvas);
                 }
                 else
                 {
                     (sender as Canvas).SetValue(Canvas.LeftProperty, canvasLeft + difference);
-                    canvasLeft = (Double)Canvas.GetLeft((sender as Canvas));
+                    canvasLeft = Canvas.GetLeft(sender as Canvas);
                 }
 
                 // The value is read back after clamping, so the band test below never sees a value
